@@ -174,19 +174,30 @@ namespace AxInterop.XtremeShortcutBar.Tests
 		public void AboutBoxShowsTheControlsAboutText()
 		{
 			Activate();
+			Assert.Matches("^(Shortcut bar: .+\r?\n){2}$", OutputOf(() =>
+			{
+				bar.AboutBox();
+				bar.ShowAboutBox();
+			}));
+		}
+
+		/// <summary>
+		/// What the action writes to standard output, where the stand-ins show their about text.
+		/// </summary>
+		internal static string OutputOf(Action action)
+		{
 			TextWriter console = Console.Out;
 			StringWriter output = new StringWriter();
 			Console.SetOut(output);
 			try
 			{
-				bar.AboutBox();
-				bar.ShowAboutBox();
+				action();
 			}
 			finally
 			{
 				Console.SetOut(console);
 			}
-			Assert.Matches("^(Shortcut bar: .+\r?\n){2}$", output.ToString());
+			return output.ToString();
 		}
 	}
 }

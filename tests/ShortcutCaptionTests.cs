@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using AxXtremeShortcutBar;
 using Xunit;
 using XtremeShortcutBar;
@@ -62,18 +61,7 @@ namespace AxInterop.XtremeShortcutBar.Tests
 		[Fact]
 		public void AboutBoxShowsTheControlsAboutText()
 		{
-			TextWriter console = Console.Out;
-			StringWriter output = new StringWriter();
-			Console.SetOut(output);
-			try
-			{
-				caption.AboutBox();
-			}
-			finally
-			{
-				Console.SetOut(console);
-			}
-			Assert.StartsWith("Shortcut caption: ", output.ToString());
+			Assert.StartsWith("Shortcut caption: ", ShortcutBarTests.OutputOf(caption.AboutBox));
 		}
 	}
 }
