@@ -48,21 +48,21 @@ namespace AxXtremeShortcutBar
 		/// Backing delegates for the public events. Each one is null while it has no subscribers,
 		/// and the matching Raise method checks for that before invoking.
 		/// </summary>
-		private _DShortcutBarEvents_SelectedChangedEventHandler _DShortcutBarEvents_SelectedChangedEvent;
+		private _DShortcutBarEvents_SelectedChangedEventHandler selectedChangedHandler;
 
-		private _DShortcutBarEvents_ExpandButtonDownEventHandler _DShortcutBarEvents_ExpandButtonDownEvent;
+		private _DShortcutBarEvents_ExpandButtonDownEventHandler expandButtonDownHandler;
 
-		private _DShortcutBarEvents_SelectedChangingEventHandler _DShortcutBarEvents_SelectedChangingEvent;
+		private _DShortcutBarEvents_SelectedChangingEventHandler selectedChangingHandler;
 
-		private _DShortcutBarEvents_MouseUpEventHandler _DShortcutBarEvents_MouseUpEvent;
+		private _DShortcutBarEvents_MouseUpEventHandler mouseUpEventHandler;
 
 		/// <summary>
 		/// HighlightedChanged and ClientSizeChangedEvent carry no control data, so they use the
 		/// plain EventHandler signature with EventArgs.
 		/// </summary>
-		private EventHandler HighlightedChangedEvent;
+		private EventHandler highlightedChangedHandler;
 
-		private EventHandler ClientSizeChangedEventEvent;
+		private EventHandler clientSizeChangedEventHandler;
 
 		/// <summary>
 		/// Raised after the selected item changes. Subscribers are kept in a delegate list that is
@@ -74,31 +74,31 @@ namespace AxXtremeShortcutBar
 			{
 				// Takes a snapshot of the current list so a new combined list can be built from
 				// it.
-				_DShortcutBarEvents_SelectedChangedEventHandler _DShortcutBarEvents_SelectedChangedEventHandler2 = _DShortcutBarEvents_SelectedChangedEvent;
-				_DShortcutBarEvents_SelectedChangedEventHandler _DShortcutBarEvents_SelectedChangedEventHandler3;
+				_DShortcutBarEvents_SelectedChangedEventHandler handler = selectedChangedHandler;
+				_DShortcutBarEvents_SelectedChangedEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_SelectedChangedEventHandler3 = _DShortcutBarEvents_SelectedChangedEventHandler2;
+					assumedValue = handler;
 					// CompareExchange installs the combined list only if the field still holds the
 					// snapshot, and it returns the value it found. If another thread changed the
 					// field in between, the returned value differs from the snapshot and the loop
 					// runs again with the newer list, so no concurrent add is lost.
-					_DShortcutBarEvents_SelectedChangedEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_SelectedChangedEvent, (_DShortcutBarEvents_SelectedChangedEventHandler)Delegate.Combine(_DShortcutBarEvents_SelectedChangedEventHandler3, value), _DShortcutBarEvents_SelectedChangedEventHandler3);
+					handler = Interlocked.CompareExchange(ref selectedChangedHandler, (_DShortcutBarEvents_SelectedChangedEventHandler)Delegate.Combine(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_SelectedChangedEventHandler2 != _DShortcutBarEvents_SelectedChangedEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 			// Same retry loop with Delegate.Remove. Removing a handler that was never added leaves
 			// the list unchanged, and removing the last one sets the field back to null.
 			remove
 			{
-				_DShortcutBarEvents_SelectedChangedEventHandler _DShortcutBarEvents_SelectedChangedEventHandler2 = _DShortcutBarEvents_SelectedChangedEvent;
-				_DShortcutBarEvents_SelectedChangedEventHandler _DShortcutBarEvents_SelectedChangedEventHandler3;
+				_DShortcutBarEvents_SelectedChangedEventHandler handler = selectedChangedHandler;
+				_DShortcutBarEvents_SelectedChangedEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_SelectedChangedEventHandler3 = _DShortcutBarEvents_SelectedChangedEventHandler2;
-					_DShortcutBarEvents_SelectedChangedEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_SelectedChangedEvent, (_DShortcutBarEvents_SelectedChangedEventHandler)Delegate.Remove(_DShortcutBarEvents_SelectedChangedEventHandler3, value), _DShortcutBarEvents_SelectedChangedEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref selectedChangedHandler, (_DShortcutBarEvents_SelectedChangedEventHandler)Delegate.Remove(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_SelectedChangedEventHandler2 != _DShortcutBarEvents_SelectedChangedEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 		}
 
@@ -110,25 +110,25 @@ namespace AxXtremeShortcutBar
 		{
 			add
 			{
-				_DShortcutBarEvents_ExpandButtonDownEventHandler _DShortcutBarEvents_ExpandButtonDownEventHandler2 = _DShortcutBarEvents_ExpandButtonDownEvent;
-				_DShortcutBarEvents_ExpandButtonDownEventHandler _DShortcutBarEvents_ExpandButtonDownEventHandler3;
+				_DShortcutBarEvents_ExpandButtonDownEventHandler handler = expandButtonDownHandler;
+				_DShortcutBarEvents_ExpandButtonDownEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_ExpandButtonDownEventHandler3 = _DShortcutBarEvents_ExpandButtonDownEventHandler2;
-					_DShortcutBarEvents_ExpandButtonDownEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_ExpandButtonDownEvent, (_DShortcutBarEvents_ExpandButtonDownEventHandler)Delegate.Combine(_DShortcutBarEvents_ExpandButtonDownEventHandler3, value), _DShortcutBarEvents_ExpandButtonDownEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref expandButtonDownHandler, (_DShortcutBarEvents_ExpandButtonDownEventHandler)Delegate.Combine(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_ExpandButtonDownEventHandler2 != _DShortcutBarEvents_ExpandButtonDownEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 			remove
 			{
-				_DShortcutBarEvents_ExpandButtonDownEventHandler _DShortcutBarEvents_ExpandButtonDownEventHandler2 = _DShortcutBarEvents_ExpandButtonDownEvent;
-				_DShortcutBarEvents_ExpandButtonDownEventHandler _DShortcutBarEvents_ExpandButtonDownEventHandler3;
+				_DShortcutBarEvents_ExpandButtonDownEventHandler handler = expandButtonDownHandler;
+				_DShortcutBarEvents_ExpandButtonDownEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_ExpandButtonDownEventHandler3 = _DShortcutBarEvents_ExpandButtonDownEventHandler2;
-					_DShortcutBarEvents_ExpandButtonDownEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_ExpandButtonDownEvent, (_DShortcutBarEvents_ExpandButtonDownEventHandler)Delegate.Remove(_DShortcutBarEvents_ExpandButtonDownEventHandler3, value), _DShortcutBarEvents_ExpandButtonDownEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref expandButtonDownHandler, (_DShortcutBarEvents_ExpandButtonDownEventHandler)Delegate.Remove(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_ExpandButtonDownEventHandler2 != _DShortcutBarEvents_ExpandButtonDownEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 		}
 
@@ -140,25 +140,25 @@ namespace AxXtremeShortcutBar
 		{
 			add
 			{
-				_DShortcutBarEvents_SelectedChangingEventHandler _DShortcutBarEvents_SelectedChangingEventHandler2 = _DShortcutBarEvents_SelectedChangingEvent;
-				_DShortcutBarEvents_SelectedChangingEventHandler _DShortcutBarEvents_SelectedChangingEventHandler3;
+				_DShortcutBarEvents_SelectedChangingEventHandler handler = selectedChangingHandler;
+				_DShortcutBarEvents_SelectedChangingEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_SelectedChangingEventHandler3 = _DShortcutBarEvents_SelectedChangingEventHandler2;
-					_DShortcutBarEvents_SelectedChangingEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_SelectedChangingEvent, (_DShortcutBarEvents_SelectedChangingEventHandler)Delegate.Combine(_DShortcutBarEvents_SelectedChangingEventHandler3, value), _DShortcutBarEvents_SelectedChangingEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref selectedChangingHandler, (_DShortcutBarEvents_SelectedChangingEventHandler)Delegate.Combine(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_SelectedChangingEventHandler2 != _DShortcutBarEvents_SelectedChangingEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 			remove
 			{
-				_DShortcutBarEvents_SelectedChangingEventHandler _DShortcutBarEvents_SelectedChangingEventHandler2 = _DShortcutBarEvents_SelectedChangingEvent;
-				_DShortcutBarEvents_SelectedChangingEventHandler _DShortcutBarEvents_SelectedChangingEventHandler3;
+				_DShortcutBarEvents_SelectedChangingEventHandler handler = selectedChangingHandler;
+				_DShortcutBarEvents_SelectedChangingEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_SelectedChangingEventHandler3 = _DShortcutBarEvents_SelectedChangingEventHandler2;
-					_DShortcutBarEvents_SelectedChangingEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_SelectedChangingEvent, (_DShortcutBarEvents_SelectedChangingEventHandler)Delegate.Remove(_DShortcutBarEvents_SelectedChangingEventHandler3, value), _DShortcutBarEvents_SelectedChangingEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref selectedChangingHandler, (_DShortcutBarEvents_SelectedChangingEventHandler)Delegate.Remove(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_SelectedChangingEventHandler2 != _DShortcutBarEvents_SelectedChangingEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 		}
 
@@ -170,25 +170,25 @@ namespace AxXtremeShortcutBar
 		{
 			add
 			{
-				_DShortcutBarEvents_MouseUpEventHandler _DShortcutBarEvents_MouseUpEventHandler2 = _DShortcutBarEvents_MouseUpEvent;
-				_DShortcutBarEvents_MouseUpEventHandler _DShortcutBarEvents_MouseUpEventHandler3;
+				_DShortcutBarEvents_MouseUpEventHandler handler = mouseUpEventHandler;
+				_DShortcutBarEvents_MouseUpEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_MouseUpEventHandler3 = _DShortcutBarEvents_MouseUpEventHandler2;
-					_DShortcutBarEvents_MouseUpEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_MouseUpEvent, (_DShortcutBarEvents_MouseUpEventHandler)Delegate.Combine(_DShortcutBarEvents_MouseUpEventHandler3, value), _DShortcutBarEvents_MouseUpEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref mouseUpEventHandler, (_DShortcutBarEvents_MouseUpEventHandler)Delegate.Combine(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_MouseUpEventHandler2 != _DShortcutBarEvents_MouseUpEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 			remove
 			{
-				_DShortcutBarEvents_MouseUpEventHandler _DShortcutBarEvents_MouseUpEventHandler2 = _DShortcutBarEvents_MouseUpEvent;
-				_DShortcutBarEvents_MouseUpEventHandler _DShortcutBarEvents_MouseUpEventHandler3;
+				_DShortcutBarEvents_MouseUpEventHandler handler = mouseUpEventHandler;
+				_DShortcutBarEvents_MouseUpEventHandler assumedValue;
 				do
 				{
-					_DShortcutBarEvents_MouseUpEventHandler3 = _DShortcutBarEvents_MouseUpEventHandler2;
-					_DShortcutBarEvents_MouseUpEventHandler2 = Interlocked.CompareExchange(ref _DShortcutBarEvents_MouseUpEvent, (_DShortcutBarEvents_MouseUpEventHandler)Delegate.Remove(_DShortcutBarEvents_MouseUpEventHandler3, value), _DShortcutBarEvents_MouseUpEventHandler3);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref mouseUpEventHandler, (_DShortcutBarEvents_MouseUpEventHandler)Delegate.Remove(assumedValue, value), assumedValue);
 				}
-				while ((object)_DShortcutBarEvents_MouseUpEventHandler2 != _DShortcutBarEvents_MouseUpEventHandler3);
+				while ((object)handler != assumedValue);
 			}
 		}
 
@@ -200,25 +200,25 @@ namespace AxXtremeShortcutBar
 		{
 			add
 			{
-				EventHandler eventHandler = HighlightedChangedEvent;
-				EventHandler eventHandler2;
+				EventHandler handler = highlightedChangedHandler;
+				EventHandler assumedValue;
 				do
 				{
-					eventHandler2 = eventHandler;
-					eventHandler = Interlocked.CompareExchange(ref HighlightedChangedEvent, (EventHandler)Delegate.Combine(eventHandler2, value), eventHandler2);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref highlightedChangedHandler, (EventHandler)Delegate.Combine(assumedValue, value), assumedValue);
 				}
-				while ((object)eventHandler != eventHandler2);
+				while ((object)handler != assumedValue);
 			}
 			remove
 			{
-				EventHandler eventHandler = HighlightedChangedEvent;
-				EventHandler eventHandler2;
+				EventHandler handler = highlightedChangedHandler;
+				EventHandler assumedValue;
 				do
 				{
-					eventHandler2 = eventHandler;
-					eventHandler = Interlocked.CompareExchange(ref HighlightedChangedEvent, (EventHandler)Delegate.Remove(eventHandler2, value), eventHandler2);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref highlightedChangedHandler, (EventHandler)Delegate.Remove(assumedValue, value), assumedValue);
 				}
-				while ((object)eventHandler != eventHandler2);
+				while ((object)handler != assumedValue);
 			}
 		}
 
@@ -231,25 +231,25 @@ namespace AxXtremeShortcutBar
 		{
 			add
 			{
-				EventHandler eventHandler = ClientSizeChangedEventEvent;
-				EventHandler eventHandler2;
+				EventHandler handler = clientSizeChangedEventHandler;
+				EventHandler assumedValue;
 				do
 				{
-					eventHandler2 = eventHandler;
-					eventHandler = Interlocked.CompareExchange(ref ClientSizeChangedEventEvent, (EventHandler)Delegate.Combine(eventHandler2, value), eventHandler2);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref clientSizeChangedEventHandler, (EventHandler)Delegate.Combine(assumedValue, value), assumedValue);
 				}
-				while ((object)eventHandler != eventHandler2);
+				while ((object)handler != assumedValue);
 			}
 			remove
 			{
-				EventHandler eventHandler = ClientSizeChangedEventEvent;
-				EventHandler eventHandler2;
+				EventHandler handler = clientSizeChangedEventHandler;
+				EventHandler assumedValue;
 				do
 				{
-					eventHandler2 = eventHandler;
-					eventHandler = Interlocked.CompareExchange(ref ClientSizeChangedEventEvent, (EventHandler)Delegate.Remove(eventHandler2, value), eventHandler2);
+					assumedValue = handler;
+					handler = Interlocked.CompareExchange(ref clientSizeChangedEventHandler, (EventHandler)Delegate.Remove(assumedValue, value), assumedValue);
 				}
-				while ((object)eventHandler != eventHandler2);
+				while ((object)handler != assumedValue);
 			}
 		}
 
@@ -1053,9 +1053,9 @@ namespace AxXtremeShortcutBar
 		/// </summary>
 		internal void RaiseOnSelectedChanged(object sender, _DShortcutBarEvents_SelectedChangedEvent e)
 		{
-			if (_DShortcutBarEvents_SelectedChangedEvent != null)
+			if (selectedChangedHandler != null)
 			{
-				_DShortcutBarEvents_SelectedChangedEvent(sender, e);
+				selectedChangedHandler(sender, e);
 			}
 		}
 
@@ -1065,9 +1065,9 @@ namespace AxXtremeShortcutBar
 		/// </summary>
 		internal void RaiseOnExpandButtonDown(object sender, _DShortcutBarEvents_ExpandButtonDownEvent e)
 		{
-			if (_DShortcutBarEvents_ExpandButtonDownEvent != null)
+			if (expandButtonDownHandler != null)
 			{
-				_DShortcutBarEvents_ExpandButtonDownEvent(sender, e);
+				expandButtonDownHandler(sender, e);
 			}
 		}
 
@@ -1077,9 +1077,9 @@ namespace AxXtremeShortcutBar
 		/// </summary>
 		internal void RaiseOnSelectedChanging(object sender, _DShortcutBarEvents_SelectedChangingEvent e)
 		{
-			if (_DShortcutBarEvents_SelectedChangingEvent != null)
+			if (selectedChangingHandler != null)
 			{
-				_DShortcutBarEvents_SelectedChangingEvent(sender, e);
+				selectedChangingHandler(sender, e);
 			}
 		}
 
@@ -1089,9 +1089,9 @@ namespace AxXtremeShortcutBar
 		/// </summary>
 		internal void RaiseOnMouseUpEvent(object sender, _DShortcutBarEvents_MouseUpEvent e)
 		{
-			if (_DShortcutBarEvents_MouseUpEvent != null)
+			if (mouseUpEventHandler != null)
 			{
-				_DShortcutBarEvents_MouseUpEvent(sender, e);
+				mouseUpEventHandler(sender, e);
 			}
 		}
 
@@ -1100,9 +1100,9 @@ namespace AxXtremeShortcutBar
 		/// </summary>
 		internal void RaiseOnHighlightedChanged(object sender, EventArgs e)
 		{
-			if (HighlightedChangedEvent != null)
+			if (highlightedChangedHandler != null)
 			{
-				HighlightedChangedEvent(sender, e);
+				highlightedChangedHandler(sender, e);
 			}
 		}
 
@@ -1112,9 +1112,9 @@ namespace AxXtremeShortcutBar
 		/// </summary>
 		internal void RaiseOnClientSizeChangedEvent(object sender, EventArgs e)
 		{
-			if (ClientSizeChangedEventEvent != null)
+			if (clientSizeChangedEventHandler != null)
 			{
-				ClientSizeChangedEventEvent(sender, e);
+				clientSizeChangedEventHandler(sender, e);
 			}
 		}
 	}
