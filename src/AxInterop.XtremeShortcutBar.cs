@@ -903,8 +903,7 @@ namespace AxXtremeShortcutBar
 			{
 				throw new AxHost.InvalidActiveXStateException("AddItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			XtremeShortcutBar.ShortcutBarItem result = ocx.AddItem(id, caption, hWnd);
-			return result;
+			return ocx.AddItem(id, caption, hWnd);
 		}
 
 		/// <summary>
@@ -955,8 +954,7 @@ namespace AxXtremeShortcutBar
 			{
 				throw new AxHost.InvalidActiveXStateException("FindItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			XtremeShortcutBar.ShortcutBarItem result = ocx.FindItem(id);
-			return result;
+			return ocx.FindItem(id);
 		}
 
 		/// <summary>
@@ -981,8 +979,7 @@ namespace AxXtremeShortcutBar
 			{
 				throw new AxHost.InvalidActiveXStateException("GetEnumerator", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			IEnumerator result = ocx.GetEnumerator();
-			return result;
+			return ocx.GetEnumerator();
 		}
 
 		/// <summary>
@@ -995,8 +992,7 @@ namespace AxXtremeShortcutBar
 			{
 				throw new AxHost.InvalidActiveXStateException("HitTest", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			XtremeShortcutBar.ShortcutBarItem result = ocx.HitTest(x, y);
-			return result;
+			return ocx.HitTest(x, y);
 		}
 
 		/// <summary>

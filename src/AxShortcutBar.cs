@@ -67,8 +67,7 @@ namespace AxXtremeShortcutBar {
         }
         
         public virtual void SelectedChanged(XtremeShortcutBar.ShortcutBarItem item) {
-            _DShortcutBarEvents_SelectedChangedEvent e = new _DShortcutBarEvents_SelectedChangedEvent(item);
-            parent.RaiseOnSelectedChanged(parent, e);
+            parent.RaiseOnSelectedChanged(parent, new _DShortcutBarEvents_SelectedChangedEvent(item));
         }
         
         public virtual void ExpandButtonDown(out bool cancelMenu) {
@@ -84,18 +83,15 @@ namespace AxXtremeShortcutBar {
         }
         
         public virtual void MouseUp(short button, short shift, int x, int y) {
-            _DShortcutBarEvents_MouseUpEvent e = new _DShortcutBarEvents_MouseUpEvent(button, shift, x, y);
-            parent.RaiseOnMouseUpEvent(parent, e);
+            parent.RaiseOnMouseUpEvent(parent, new _DShortcutBarEvents_MouseUpEvent(button, shift, x, y));
         }
         
         public virtual void HighlightedChanged() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnHighlightedChanged(parent, e);
+            parent.RaiseOnHighlightedChanged(parent, new System.EventArgs());
         }
         
         public virtual void ClientSizeChanged() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnClientSizeChangedEvent(parent, e);
+            parent.RaiseOnClientSizeChangedEvent(parent, new System.EventArgs());
         }
     }
     
@@ -529,18 +525,15 @@ namespace AxXtremeShortcutBar {
         }
         
         public virtual void ExpandButtonClicked() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnExpandButtonClicked(parent, e);
+            parent.RaiseOnExpandButtonClicked(parent, new System.EventArgs());
         }
         
         public virtual void MouseUp(short button, short shift, int x, int y) {
-            _DShortcutCaptionEvents_MouseUpEvent e = new _DShortcutCaptionEvents_MouseUpEvent(button, shift, x, y);
-            parent.RaiseOnMouseUpEvent(parent, e);
+            parent.RaiseOnMouseUpEvent(parent, new _DShortcutCaptionEvents_MouseUpEvent(button, shift, x, y));
         }
         
         public virtual void MouseDown(short button, short shift, int x, int y) {
-            _DShortcutCaptionEvents_MouseDownEvent e = new _DShortcutCaptionEvents_MouseDownEvent(button, shift, x, y);
-            parent.RaiseOnMouseDownEvent(parent, e);
+            parent.RaiseOnMouseDownEvent(parent, new _DShortcutCaptionEvents_MouseDownEvent(button, shift, x, y));
         }
     }
     
